@@ -610,6 +610,7 @@ namespace tofu_vc
             g.FillEllipse(System.Drawing.Brushes.Red, (hiduke * 5 + 40) - 3, (300 - Bshisan / 10000) - 3, 7, 7);
             g.FillEllipse(System.Drawing.Brushes.GreenYellow, (hiduke * 5 + 40) - 3, (300 - Cshisan / 10000) - 3, 7, 7);
             g.FillEllipse(System.Drawing.Brushes.Blue, (hiduke * 5 + 40) - 3, (300 - shisan / 10000) - 3, 7, 7);
+            g.Dispose();
 
 
 
@@ -924,6 +925,8 @@ namespace tofu_vc
             g.DrawString("150", f, System.Drawing.Brushes.Black, 10, 145);
             g.DrawString("200", f, System.Drawing.Brushes.Black, 10, 95);
             g.DrawString("250", f, System.Drawing.Brushes.Black, 10, 45);
+            g.Dispose();
+            f.Dispose();
 
 
 
@@ -1029,6 +1032,8 @@ namespace tofu_vc
             g.DrawString("150", f, System.Drawing.Brushes.Black, 10, 145);
             g.DrawString("200", f, System.Drawing.Brushes.Black, 10, 95);
             g.DrawString("250", f, System.Drawing.Brushes.Black, 10, 45);
+            g.Dispose();
+            f.Dispose();
 
 
 
