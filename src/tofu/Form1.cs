@@ -352,9 +352,9 @@ namespace tofu_vc
             x4 = 100.0 / (1.0 * (Ctanka - Czairyouhi - 40) + 100.0);
 
 
-            uretakosuu = (int)Module1.floor(x2 * x1 * misenoninki);
-            Buretakosuu = (int)Module1.floor(x2 * x3 * Bmisenoninki);
-            Curetakosuu = (int)Module1.floor(x2 * x4 * Cmisenoninki);
+            uretakosuu = (int)Math.Floor(x2 * x1 * misenoninki);
+            Buretakosuu = (int)Math.Floor(x2 * x3 * Bmisenoninki);
+            Curetakosuu = (int)Math.Floor(x2 * x4 * Cmisenoninki);
 
 
 

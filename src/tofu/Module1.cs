@@ -7,10 +7,5 @@ namespace tofu_vc
         public static int ag = 350; // C店の個数（晴れのち曇り）
         public static int ae = 250; // C店の個数（曇り）
         public static int ac = 150; // C店の個数（雨）
-
-        public static double floor(double x)
-        {
-            return System.Math.Floor(x);
-        }
     }
 }
