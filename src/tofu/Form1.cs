@@ -795,64 +795,64 @@ namespace tofu_vc
             {
                 Csyurui = syurui;
             }
-            Ctanka = Module1.ak;
+            Ctanka = Module1.Ctanka;
 
             if (Curetakosuu == Ckosuu)
             {
-                if (Ckosuu == Module1.ai)
+                if (Ckosuu == Module1.Charekosuu)
                 {
-                    Module1.ai = Module1.ai + 30;
+                    Module1.Charekosuu = Module1.Charekosuu + 30;
                 }
-                if (Ckosuu == Module1.ag)
+                if (Ckosuu == Module1.Charekumorikosuu)
                 {
-                    Module1.ag = Module1.ag + 30;
+                    Module1.Charekumorikosuu = Module1.Charekumorikosuu + 30;
                 }
-                if (Ckosuu == Module1.ae)
+                if (Ckosuu == Module1.Ckumorikosuu)
                 {
-                    Module1.ae = Module1.ae + 30;
+                    Module1.Ckumorikosuu = Module1.Ckumorikosuu + 30;
                 }
-                if (Ckosuu == Module1.ac)
+                if (Ckosuu == Module1.Camekosuu)
                 {
-                    Module1.ac = Module1.ac + 30;
+                    Module1.Camekosuu = Module1.Camekosuu + 30;
                 }
 
             }
 
             if (Curetakosuu < Ckosuu - 30)
             {
-                if (Ckosuu == Module1.ai)
+                if (Ckosuu == Module1.Charekosuu)
                 {
-                    Module1.ai = Module1.ai - 30;
+                    Module1.Charekosuu = Module1.Charekosuu - 30;
                 }
-                if (Ckosuu == Module1.ag)
+                if (Ckosuu == Module1.Charekumorikosuu)
                 {
-                    Module1.ag = Module1.ag - 30;
+                    Module1.Charekumorikosuu = Module1.Charekumorikosuu - 30;
                 }
-                if (Ckosuu == Module1.ae)
+                if (Ckosuu == Module1.Ckumorikosuu)
                 {
-                    Module1.ae = Module1.ae - 30;
+                    Module1.Ckumorikosuu = Module1.Ckumorikosuu - 30;
                 }
-                if (Ckosuu == Module1.ac)
+                if (Ckosuu == Module1.Camekosuu)
                 {
-                    Module1.ac = Module1.ac - 30;
+                    Module1.Camekosuu = Module1.Camekosuu - 30;
                 }
             }
 
             if (yohou == 0)
             {
-                Ckosuu = Module1.ai;
+                Ckosuu = Module1.Charekosuu;
             }
             if (yohou == 1)
             {
-                Ckosuu = Module1.ag;
+                Ckosuu = Module1.Charekumorikosuu;
             }
             if (yohou == 2)
             {
-                Ckosuu = Module1.ae;
+                Ckosuu = Module1.Ckumorikosuu;
             }
             if (yohou == 3)
             {
-                Ckosuu = Module1.ac;
+                Ckosuu = Module1.Camekosuu;
             }
         }
 

@@ -19,7 +19,7 @@ namespace tofu.Tests
             Ckosuu = kosuuC;
             Curetakosuu = uretaC;
             Csenryaku();
-            Assert.Equal(Module1.ak, Ctanka);
+            Assert.Equal(Module1.Ctanka, Ctanka);
             return Ckosuu;
         }
     }
@@ -150,11 +150,11 @@ namespace tofu.Tests
         {
             using (CForm c = new CForm())
             {
-                int ai = Module1.ai;
-                Assert.Equal(ai + 30, c.Kyou(ai, ai));
-                Assert.Equal(ai + 30, Module1.ai);
-                Assert.Equal(ai, c.Kyou(ai + 30, ai - 1));
-                Assert.Equal(ai, c.Kyou(ai, ai - 30));
+                int hare = Module1.Charekosuu;
+                Assert.Equal(hare + 30, c.Kyou(hare, hare));
+                Assert.Equal(hare + 30, Module1.Charekosuu);
+                Assert.Equal(hare, c.Kyou(hare + 30, hare - 1));
+                Assert.Equal(hare, c.Kyou(hare, hare - 30));
             }
         }
     }
