@@ -253,7 +253,7 @@ namespace tofu_vc
             this.shoubu.TabIndex = 15;
             this.shoubu.Text = "１０回勝負！";
             this.shoubu.UseVisualStyleBackColor = true;
-            this.shoubu.Click += new System.EventHandler(this.button1_Click);
+            this.shoubu.Click += new System.EventHandler(this.shoubu_Click);
             // 
             // Form1
             // 

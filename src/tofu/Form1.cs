@@ -51,7 +51,7 @@ namespace tofu_vc
 
         protected int syuruiA;
         protected int syuruiB;
-        protected int CsyuruiC;
+        protected int syuruiC;
 
         protected int syuruikeizoku;
         protected int Bsyuruikeizoku;
@@ -1090,7 +1090,7 @@ namespace tofu_vc
             play_level = 4;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void shoubu_Click(object sender, EventArgs e)
         {
             int i;
 
