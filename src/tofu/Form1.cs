@@ -73,7 +73,7 @@ namespace tofu_vc
             play_level = 1; // default:ﾚﾍﾞﾙ1
         }
 
-        protected void stream1(int mode)
+        protected void yokujitu(int mode)
         {
             bool flag;
             System.Random u = null;
@@ -187,7 +187,7 @@ namespace tofu_vc
             local_msg.Text = local_msg.Text + "B店の昨日の単価 " + Btanka + "円 。" + Environment.NewLine + "C店の昨日の単価 " + Ctanka + "円 。" + Environment.NewLine;
         }
 
-        protected void stream2(int mode)
+        protected void toujitu(int mode)
         {
             System.Random u = null;
 
@@ -930,7 +930,7 @@ namespace tofu_vc
 
 
 
-            stream1(0);
+            yokujitu(0);
         }
 
         private void button_oneday_Click(object sender, EventArgs e)
@@ -940,11 +940,11 @@ namespace tofu_vc
             kosuu = Convert.ToInt32(box_kosuu.Text);
             tanka = Convert.ToInt32(box_tanka.Text);
 
-            stream2(0);
+            toujitu(0);
             hiduke = hiduke + 1;
             // 次の日
 
-            stream1(0);
+            yokujitu(0);
         }
 
         private void button_bycom_Click(object sender, EventArgs e)
@@ -1040,9 +1040,9 @@ namespace tofu_vc
             do
             {
 
-                stream1(1);
+                yokujitu(1);
                 senryaku();
-                stream2(1);
+                toujitu(1);
                 hiduke = hiduke + 1;
 
             } while (hiduke <= shuuryouhiduke);
