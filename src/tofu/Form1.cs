@@ -20,14 +20,11 @@ namespace tofu_vc
         protected int syurui;
         protected int shuuryouhiduke;
         protected int tanka;
-        protected int tankaB;
-        protected int tankaC;
         protected int Btanka;
         protected int Ctanka;
         protected int uretakosuu;
         protected int Buretakosuu;
         protected int Curetakosuu;
-        protected int yohoo;
         protected int yohou;
         protected int atarukakuritu;
         protected double tenki;
@@ -179,10 +176,8 @@ namespace tofu_vc
             }
 
             Bsenryaku();
-            tankaB = Btanka;
 
             Csenryaku();
-            tankaC = Ctanka;
 
             local_msg.Text = local_msg.Text + "B店の昨日の単価 " + Btanka + "円 。" + Environment.NewLine + "C店の昨日の単価 " + Ctanka + "円 。" + Environment.NewLine;
         }
@@ -198,8 +193,6 @@ namespace tofu_vc
             System.Drawing.Graphics g  = null;
 
             System.IO.StreamWriter file = null;
-
-            g = null;
 
             u = new System.Random();
 
@@ -865,9 +858,6 @@ namespace tofu_vc
             System.IO.StreamWriter file = null;
             System.Random u = null;
 
-            file = null;
-            g = null;
-            f = null;
             u = new System.Random();
 
             shuuryouhiduke = 100;
@@ -956,9 +946,6 @@ namespace tofu_vc
             System.Random u = null;
 
 
-            file = null;
-            g = null;
-            f = null;
             u = new System.Random();
 
 
